@@ -11,8 +11,8 @@ namespace SDOv22
             SageDataObject220.Fields pFields = GetFields(oObject);
             SageDataObject220.Field pField = GetField(pFields, fname);
             pField.Value = value;
-            Marshal.FinalReleaseComObject(pField);
-            Marshal.FinalReleaseComObject(pFields);
+            if (Marshal.IsComObject(pField)) Marshal.FinalReleaseComObject(pField);
+            if (Marshal.IsComObject(pFields)) Marshal.FinalReleaseComObject(pFields);
         }
 
         public static Object Read(object oObject, string fname)
@@ -20,8 +20,8 @@ namespace SDOv22
             SageDataObject220.Fields pFields = GetFields(oObject);
             SageDataObject220.Field pField = GetField(pFields, fname);
             object result = pField.Value;
-            Marshal.FinalReleaseComObject(pField);
-            Marshal.FinalReleaseComObject(pFields);
+            if (Marshal.IsComObject(pField)) Marshal.FinalReleaseComObject(pField);
+            if (Marshal.IsComObject(pFields)) Marshal.FinalReleaseComObject(pFields);
             return result;
         }
 
