@@ -38,22 +38,37 @@ namespace SageDataObject220
         }
     }
 
-    public class InvoicePost
+    // A header and its items, posted to a company's ledger.
+    public class Posting<T> where T : Record, new()
     {
-        readonly Company company;
+        internal readonly Company company;
         readonly SDOEngine engine;
 
-        internal InvoicePost(Company company, SDOEngine engine)
+        internal Posting(Company company, SDOEngine engine)
         {
             this.company = company;
             this.engine = engine;
             Header = new Record();
-            Items = new Items<InvoiceItem>();
+            Items = new Items<T>();
         }
 
-        public InvoiceType Type { get; set; }
         public Record Header { get; private set; }
-        public Items<InvoiceItem> Items { get; private set; }
+        public Items<T> Items { get; private set; }
+
+        // Adds total to the BALANCE of the header's account on ledger; false, with LastError, when it is not there.
+        internal bool PostTo(Ledger ledger, string ledgerName, double total)
+        {
+            if (ledger.Post(Header["ACCOUNT_REF"], total)) return true;
+            engine.Fail(ErrorCode.sdoInvalidValue, "The account " + Header["ACCOUNT_REF"] + " is not on the " + ledgerName + " ledger.");
+            return false;
+        }
+    }
+
+    public class InvoicePost : Posting<InvoiceItem>
+    {
+        internal InvoicePost(Company company, SDOEngine engine) : base(company, engine) { }
+
+        public InvoiceType Type { get; set; }
 
         public int GetNextNumber()
         {
@@ -65,42 +80,20 @@ namespace SageDataObject220
         {
             double total = Convert.ToDouble(Header["ITEMS_NET"]) + Convert.ToDouble(Header["ITEMS_TAX"]);
             if (Type == (InvoiceType)LedgerType.sdoLedgerCredit) total = -total;
-            if (!company.Sales.Post(Header["ACCOUNT_REF"], total))
-            {
-                engine.Fail(ErrorCode.sdoInvalidValue, "The account " + Header["ACCOUNT_REF"] + " is not on the sales ledger.");
-                return false;
-            }
+            if (!PostTo(company.Sales, "sales", total)) return false;
             company.LastInvoiceNumber = Math.Max(company.LastInvoiceNumber, Convert.ToInt32(Header["INVOICE_NUMBER"]));
             return true;
         }
     }
 
-    public class TransactionPost
+    public class TransactionPost : Posting<SplitData>
     {
-        readonly Company company;
-        readonly SDOEngine engine;
-
-        internal TransactionPost(Company company, SDOEngine engine)
-        {
-            this.company = company;
-            this.engine = engine;
-            Header = new Record();
-            Items = new Items<SplitData>();
-        }
-
-        public Record Header { get; private set; }
-        public Items<SplitData> Items { get; private set; }
+        internal TransactionPost(Company company, SDOEngine engine) : base(company, engine) { }
 
         // Posts the splits' net and tax to the supplier's balance.
         public bool Update()
         {
-            double total = Items.List.Sum(s => Convert.ToDouble(s["NET_AMOUNT"]) + Convert.ToDouble(s["TAX_AMOUNT"]));
-            if (!company.Purchases.Post(Header["ACCOUNT_REF"], total))
-            {
-                engine.Fail(ErrorCode.sdoInvalidValue, "The account " + Header["ACCOUNT_REF"] + " is not on the purchase ledger.");
-                return false;
-            }
-            return true;
+            return PostTo(company.Purchases, "purchase", Items.List.Sum(s => Convert.ToDouble(s["NET_AMOUNT"]) + Convert.ToDouble(s["TAX_AMOUNT"])));
         }
     }
 }

@@ -125,6 +125,7 @@ namespace SageDataObject220
         public bool AddNew()
         {
             MoveTo(position);
+            Values.Clear();
             Values["BALANCE"] = 0.0;
             adding = true;
             return true;
