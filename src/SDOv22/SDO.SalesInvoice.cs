@@ -22,15 +22,15 @@ namespace SDOv22
                     invoiceItem.Text = item.Text.Length > 60 ? item.Text.Substring(0, 60) : item.Text;
                     SDOHelper.Write(invoiceItem, "TEXT", item.POST_TEXT.Length > 60 ? item.POST_TEXT.Substring(0, 60) : item.POST_TEXT);
                     SDOHelper.Write(invoiceItem, "SERVICE_ITEM_LINES", item.SERVICE_ITEM_LINES);
-                    SDOHelper.Write(invoiceItem, "QTY_ORDER", (double)1);
+                    SDOHelper.Write(invoiceItem, "QTY_ORDER", 1.00);
                     SDOHelper.Write(invoiceItem, "DESCRIPTION", item.DESCRIPTION.Length > 60 ? item.DESCRIPTION.Substring(0, 60) : item.DESCRIPTION);
-                    SDOHelper.Write(invoiceItem, "NET_AMOUNT", (double)item.NET_AMOUNT);
-                    SDOHelper.Write(invoiceItem, "FULL_NET_AMOUNT", (double)item.FULL_NET_AMOUNT);
-                    SDOHelper.Write(invoiceItem, "TAX_AMOUNT",  Math.Round((double)item.TAX_AMOUNT, 2));
+                    SDOHelper.Write(invoiceItem, "NET_AMOUNT", item.NET_AMOUNT);
+                    SDOHelper.Write(invoiceItem, "FULL_NET_AMOUNT", item.FULL_NET_AMOUNT);
+                    SDOHelper.Write(invoiceItem, "TAX_AMOUNT",  Math.Round(item.TAX_AMOUNT, 2));
                     SDOHelper.Write(invoiceItem, "NOMINAL_CODE", item.NOMINAL_CODE.Length > 8 ? item.NOMINAL_CODE.Substring(0, 8) : item.NOMINAL_CODE);
                     SDOHelper.Write(invoiceItem, "TAX_CODE", item.TAX_CODE);
-                    SDOHelper.Write(invoiceItem, "TAX_RATE", (double)item.TAX_RATE);
-                    SDOHelper.Write(invoiceItem, "UNIT_PRICE", (double)item.UNIT_PRICE);
+                    SDOHelper.Write(invoiceItem, "TAX_RATE", item.TAX_RATE);
+                    SDOHelper.Write(invoiceItem, "UNIT_PRICE", item.UNIT_PRICE);
                     SDOHelper.Write(invoiceItem, "DEPT_NUMBER", item.DEPT_NUMBER);
                 }
 
@@ -46,8 +46,8 @@ namespace SDOv22
                 SDOHelper.Write(ip.Header, "GLOBAL_NOM_CODE", this.hdr.GLOBAL_NOM_CODE.Length > 8 ? this.hdr.GLOBAL_NOM_CODE.Substring(0, 8) : this.hdr.GLOBAL_NOM_CODE);
                 SDOHelper.Write(ip.Header, "GLOBAL_DETAILS", this.hdr.GLOBAL_DETAILS.Length > 60 ? this.hdr.GLOBAL_DETAILS.Substring(0, 60) : this.hdr.GLOBAL_DETAILS);
                 SDOHelper.Write(ip.Header, "INVOICE_TYPE_CODE", (byte)2);
-                SDOHelper.Write(ip.Header, "ITEMS_NET", (double)this.hdr.ITEMS_NET);
-                SDOHelper.Write(ip.Header, "ITEMS_TAX", (double)this.hdr.ITEMS_TAX);
+                SDOHelper.Write(ip.Header, "ITEMS_NET", this.hdr.ITEMS_NET);
+                SDOHelper.Write(ip.Header, "ITEMS_TAX", this.hdr.ITEMS_TAX);
                 SDOHelper.Write(ip.Header, "ACCOUNT_REF", this.hdr.ACCOUNT_REF.Length > 8 ? this.hdr.ACCOUNT_REF.Substring(0, 8) : this.hdr.ACCOUNT_REF);
                 SDOHelper.Write(ip.Header, "NAME", this.hdr.NAME.Length > 60 ? this.hdr.NAME.Substring(0, 60) : this.hdr.NAME);
 

@@ -32,13 +32,13 @@ namespace SDOv22
                     SDOHelper.Write(ItemLine, "SERVICE_ITEM_LINES", _itm.SERVICE_ITEM_LINES);
                     SDOHelper.Write(ItemLine, "QTY_ORDER", 1.00);
                     SDOHelper.Write(ItemLine, "DESCRIPTION", (_itm.DESCRIPTION.Length > 60 ? _itm.DESCRIPTION.Substring(0, 60) : _itm.DESCRIPTION));
-                    SDOHelper.Write(ItemLine, "NET_AMOUNT", (double)_itm.NET_AMOUNT);
-                    SDOHelper.Write(ItemLine, "FULL_NET_AMOUNT", (double)_itm.FULL_NET_AMOUNT);
-                    SDOHelper.Write(ItemLine, "TAX_AMOUNT", Math.Round((double)_itm.TAX_AMOUNT, 2));
+                    SDOHelper.Write(ItemLine, "NET_AMOUNT", _itm.NET_AMOUNT);
+                    SDOHelper.Write(ItemLine, "FULL_NET_AMOUNT", _itm.FULL_NET_AMOUNT);
+                    SDOHelper.Write(ItemLine, "TAX_AMOUNT", Math.Round(_itm.TAX_AMOUNT, 2));
                     SDOHelper.Write(ItemLine, "NOMINAL_CODE", (_itm.NOMINAL_CODE.Length > 8 ? _itm.NOMINAL_CODE.Substring(0, 8) : _itm.NOMINAL_CODE));
                     SDOHelper.Write(ItemLine, "TAX_CODE", _itm.TAX_CODE);
-                    SDOHelper.Write(ItemLine, "TAX_RATE", (double)_itm.TAX_RATE);
-                    SDOHelper.Write(ItemLine, "UNIT_PRICE", (double)_itm.UNIT_PRICE);
+                    SDOHelper.Write(ItemLine, "TAX_RATE", _itm.TAX_RATE);
+                    SDOHelper.Write(ItemLine, "UNIT_PRICE", _itm.UNIT_PRICE);
                     SDOHelper.Write(ItemLine, "DEPT_NUMBER", _itm.DEPT_NUMBER);
                     SDOHelper.Write(ItemLine, "TAX_FLAG", (byte)1);
                 }
@@ -117,8 +117,8 @@ namespace SDOv22
                     SDOHelper.Write(_post.Header, "GLOBAL_DETAILS", (hdr.GLOBAL_DETAILS.Length > 60 ? hdr.GLOBAL_DETAILS.Substring(0, 60) : hdr.GLOBAL_DETAILS));
                 }
                 SDOHelper.Write(_post.Header, "INVOICE_TYPE_CODE", hdr.INVOICE_TYPE_CODE);
-                SDOHelper.Write(_post.Header, "ITEMS_NET", (double)hdr.ITEMS_NET);
-                SDOHelper.Write(_post.Header, "ITEMS_TAX", (double)hdr.ITEMS_TAX);
+                SDOHelper.Write(_post.Header, "ITEMS_NET", hdr.ITEMS_NET);
+                SDOHelper.Write(_post.Header, "ITEMS_TAX", hdr.ITEMS_TAX);
                 SDOHelper.Write(_post.Header, "ACCOUNT_REF", (hdr.ACCOUNT_REF.Length > 8 ? hdr.ACCOUNT_REF.Substring(0, 8) : hdr.ACCOUNT_REF));
                 SDOHelper.Write(_post.Header, "NAME", (hdr.NAME.Length > 60 ? hdr.NAME.Substring(0, 60) : hdr.NAME));
                 SDOHelper.Write(_post.Header, "ADDRESS_1", (hdr.ADDRESS_1.Length > 60 ? hdr.ADDRESS_1.Substring(0, 60) : hdr.ADDRESS_1));

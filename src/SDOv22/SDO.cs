@@ -264,8 +264,8 @@ namespace SDOv22
                 SDOHelper.Write(sd, "DATE", dueDate);
                 SDOHelper.Write(sd, "DETAILS", details);
                 SDOHelper.Write(sd, "DEPT_NUMBER", (Int16)deptCode);
-                SDOHelper.Write(sd, "NET_AMOUNT", (Double)netAmt);
-                SDOHelper.Write(sd, "TAX_AMOUNT", (Double)taxAmt);
+                SDOHelper.Write(sd, "NET_AMOUNT", netAmt);
+                SDOHelper.Write(sd, "TAX_AMOUNT", taxAmt);
 
                 b = tp.Update();
             }
