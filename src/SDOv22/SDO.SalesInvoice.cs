@@ -45,7 +45,7 @@ namespace SDOv22
                 SDOHelper.Write(ip.Header, "PAYMENT_REF", this.hdr.PAYMENT_REF.Length > 8 ? this.hdr.PAYMENT_REF.Substring(0, 8) : this.hdr.PAYMENT_REF);
                 SDOHelper.Write(ip.Header, "GLOBAL_NOM_CODE", this.hdr.GLOBAL_NOM_CODE.Length > 8 ? this.hdr.GLOBAL_NOM_CODE.Substring(0, 8) : this.hdr.GLOBAL_NOM_CODE);
                 SDOHelper.Write(ip.Header, "GLOBAL_DETAILS", this.hdr.GLOBAL_DETAILS.Length > 60 ? this.hdr.GLOBAL_DETAILS.Substring(0, 60) : this.hdr.GLOBAL_DETAILS);
-                SDOHelper.Write(ip.Header, "INVOICE_TYPE_CODE", (byte)2);
+                SDOHelper.Write(ip.Header, "INVOICE_TYPE_CODE", (byte)sdoInvoiceTypes.sdoServiceInvoice);
                 SDOHelper.Write(ip.Header, "ITEMS_NET", this.hdr.ITEMS_NET);
                 SDOHelper.Write(ip.Header, "ITEMS_TAX", this.hdr.ITEMS_TAX);
                 SDOHelper.Write(ip.Header, "ACCOUNT_REF", this.hdr.ACCOUNT_REF.Length > 8 ? this.hdr.ACCOUNT_REF.Substring(0, 8) : this.hdr.ACCOUNT_REF);
