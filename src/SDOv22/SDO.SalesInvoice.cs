@@ -75,7 +75,7 @@ namespace SDOv22
                 ip = null;
                 return res;
 
-            } catch (Exception exc)
+            } catch (Exception)
             {
                 MessageBox.Show("The SDOv22 Generated the Following Error: " + this.engine.LastError.Text, "SDOv22", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.items.Clear();
