@@ -245,7 +245,7 @@ namespace SDOv22
 
         public bool PostPurchaseInvoice(string accountRef, DateTime dueDate, string details, string invNo, double netAmt, double taxAmt, string nomCode, int taxCode, int deptCode)
         {
-            bool b = false;
+            bool result = false;
 
             TransactionPost tp = (TransactionPost)workspace.CreateObject("TransactionPost");
 
@@ -267,18 +267,18 @@ namespace SDOv22
                 SDOHelper.Write(sd, "NET_AMOUNT", netAmt);
                 SDOHelper.Write(sd, "TAX_AMOUNT", taxAmt);
 
-                b = tp.Update();
+                result = tp.Update();
             }
             catch (Exception)
             {
                 MessageBox.Show("The SDOv22 Generated the Following Error: " + engine.LastError.Text, "SDOv22", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                b = false;
+                result = false;
             }
 
             tp = null;
 
-            return b;
+            return result;
         }
     }
 }

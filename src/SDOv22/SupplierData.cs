@@ -4,13 +4,13 @@ using System.Runtime.InteropServices;
 
 namespace SDOv22
 {
-    [Guid(SupplierData.SupplierDataCLSID)]
+    [Guid(SupplierData.SupplierData_CLSID)]
     [ComVisible(false)]
     [ClassInterface(ClassInterfaceType.None)]
     public class SupplierData : ISupplierData
     {
         public const string ISupplierData_IID = "B783BAA5-BA87-4143-859C-61B2B18CFE27";
-        public const string SupplierDataCLSID = "F3C68AD8-0EB8-48CC-83C4-4EF047CA8283";
+        public const string SupplierData_CLSID = "F3C68AD8-0EB8-48CC-83C4-4EF047CA8283";
 
         SageDataObject220.WorkSpace workspace;
         SageDataObject220.SDOEngine engine;
